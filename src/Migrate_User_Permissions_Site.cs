@@ -21,9 +21,9 @@ namespace AppShareUserPermissionsSite
 
         #region VARIABLES GLOBALES
         //Variables Setting del Aplicativo
-        public string languajesEn = @"Resources\Idioma.en.resx";
-        public string languajesEs = @"Resources\Idioma.es.resx";
-        public string languajesPt = @"Resources\Idioma.pt.resx";
+        public string languajesEn = @"Resources/Idioma.en.resx";
+        public string languajesEs = @"Resources/Idioma.es.resx";
+        public string languajesPt = @"Resources/Idioma.pt.resx";
         //ruta de carpeta para crear el log
         public static string path = @"c:\logsAppMigrate";
         //codigo de carpeta por fecha
@@ -55,11 +55,7 @@ namespace AppShareUserPermissionsSite
         public string keyValUserSiteDestination = "keyValUserSiteDestination";
         public string keyValSiteMigrate = "keyValSiteMigrate";
         public string keyValGroupSiteNone = "keyValGroupSiteNone";
-        /// <summary>
-        /// This holds the same resource key as keyValGroupSiteNone, so the "cannot connect" message
-        /// loads that key's text.
-        /// </summary>
-        public string keyValConectSiteMesajeNotPossible = "keyValGroupSiteNone";
+        public string keyValConectSiteMesajeNotPossible = "keyValConectSiteMesajeNotPossible";
         public string keyValRequeridField = "keyValRequeridField";
         public string keyValConectToSite = "keyValConectToSite";
         public string keyValValidateInformation = "keyValValidateInformation";
@@ -329,6 +325,94 @@ namespace AppShareUserPermissionsSite
         }
 
         /// <summary>
+        /// Metodo que invoca el evento del boton Conectar del sitio de origen
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnConectSiteSearch_Click(object sender, EventArgs e)
+        {
+            ConectarSitio(txturlSiteSearch, txtUserSiteSearch, txtPasswordSiteSearch, lblSiteSearchError, grpBoxCargandoOrigen, lblGroupOrigen, cbGrupoOrigen, GetContextOrigen);
+        }
+
+        /// <summary>
+        /// Metodo que invoca el evento del boton Conectar del sitio de destino
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnConectSiteMigrate_Click(object sender, EventArgs e)
+        {
+            ConectarSitio(txturlSiteMigrate, txtUserSiteMigrate, txtPasswordSiteMigrate, lblSiteMigrateError, grpBoxCargandoDestino, lblGroupDestino, cbGrupoDestino, GetContextDestino);
+        }
+
+        /// <summary>
+        /// Valida los campos, se conecta al sitio y carga los grupos del sitio en el combo
+        /// </summary>
+        /// <param name="txtUrl">url del sitio</param>
+        /// <param name="txtUser">usuario dominio\usuario</param>
+        /// <param name="txtPassword">password del usuario</param>
+        /// <param name="lblSiteError">etiqueta de mensajes del sitio</param>
+        /// <param name="grpBoxCargando">grupo de cargando del sitio</param>
+        /// <param name="lblGroup">etiqueta del combo de grupos</param>
+        /// <param name="cbGrupo">combo de grupos del sitio</param>
+        /// <param name="getContext">GetContextOrigen o GetContextDestino</param>
+        private void ConectarSitio(TextBox txtUrl, TextBox txtUser, TextBox txtPassword, Label lblSiteError, GroupBox grpBoxCargando, Label lblGroup, ComboBox cbGrupo, Func<ClientContext> getContext)
+        {
+            lblSiteError.Visible = true;
+            lblSiteError.ForeColor = Color.Red;
+            lblGroup.Visible = false;
+            cbGrupo.Visible = false;
+            if (txtUrl.Text.Trim() == string.Empty || txtUser.Text.Trim() == string.Empty || txtPassword.Text.Trim() == string.Empty)
+            {
+                lblSiteError.Text = valDefaultRequeridField;
+                return;
+            }
+            if (!txtUser.Text.Contains("\\"))
+            {
+                lblSiteError.Text = valDefaultDomainSite;
+                return;
+            }
+            lblSiteError.ForeColor = Color.Green;
+            lblSiteError.Text = valDefaultValidateInformation;
+            grpBoxCargando.Visible = true;
+            StartProgress();
+            try
+            {
+                // GetContextOrigen y GetContextDestino muestran el error de conexión en la etiqueta del sitio y retornan null
+                ClientContext context = getContext();
+                if (context != null)
+                {
+                    GroupCollection grupos = context.Web.SiteGroups;
+                    context.Load(grupos);
+                    context.ExecuteQuery();
+                    // El primer elemento es el de ningún grupo, que btnMigrarUsers_Click compara con valDefaultGroupSiteNone
+                    List<AtributosListGroup> listaGrupos = new List<AtributosListGroup>();
+                    listaGrupos.Add(new AtributosListGroup { Titulo = valDefaultGroupSiteNone });
+                    foreach (Group grupo in grupos)
+                    {
+                        listaGrupos.Add(new AtributosListGroup { Titulo = grupo.Title });
+                    }
+                    cbGrupo.DataSource = listaGrupos;
+                    cbGrupo.DisplayMember = "Titulo";
+                    cbGrupo.ValueMember = "Titulo";
+                    lblSiteError.Text = valDefaultConectToSite;
+                    lblGroup.Visible = true;
+                    cbGrupo.Visible = true;
+                }
+            }
+            catch (Exception Ex_)
+            {
+                lblSiteError.ForeColor = Color.Red;
+                lblSiteError.Text = valDefaultErrorConectToSite + Ex_.Message;
+                ReportarErrores(valDefaultErrorConectToSite + Ex_.Message, valDefaultConectSiteMesajeNotPossible);
+                lblLogReview.Visible = true;
+                lnkLblLog.Visible = true;
+                lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+            }
+            grpBoxCargando.Visible = false;
+            CloseProgress();
+        }
+
+        /// <summary>
         /// Metodo que invoca el evento del boton Migrar
         /// </summary>
         /// <param name="sender"></param>
@@ -379,9 +463,8 @@ namespace AppShareUserPermissionsSite
                             contextDestino.Credentials = GetCredentialsDestino();
                             contextDestino.ExecuteQuery();
 
-                            // VerificarGrupoExistente throws instead of returning false when a
-                            // group is missing, so the outer catch handles that case and the red
-                            // messages below are not reached.
+                            // VerificarGrupoExistente returns false when a site doesn't have the
+                            // group, which shows the red messages below.
                             bool existeGrupoOrigen = VerificarGrupoExistente(contextOrigen, grupoInicial);
                             bool existeGrupoDestino = VerificarGrupoExistente(contextDestino, grupoFinal);
                             if (existeGrupoOrigen == true && existeGrupoDestino == true)
@@ -421,7 +504,7 @@ namespace AppShareUserPermissionsSite
                             }
                         }
                     }
-                    else if (cbGrupoOrigen.SelectedValue.ToString() == valDefaultGroupSiteNone && cbGrupoDestino.SelectedValue.ToString() == valDefaultGroupSiteNone)
+                    else if (cbGrupoOrigen.SelectedValue != null && cbGrupoDestino.SelectedValue != null && cbGrupoOrigen.SelectedValue.ToString() == valDefaultGroupSiteNone && cbGrupoDestino.SelectedValue.ToString() == valDefaultGroupSiteNone)
                     {
                         grpBoxMigrar.Visible = true;
                         StartProgress();
@@ -487,10 +570,8 @@ namespace AppShareUserPermissionsSite
                                         string currentUser = roleAssign.Member.LoginName;
                                         if (listaAtributos != null)
                                         {
-                                            // The member id is looked up among site groups of the
-                                            // origin web. GetById returns a proxy that is never
-                                            // null, so the check below always passes and the add
-                                            // runs against that origin group.
+                                            // GetById returns a proxy that is never null, so the
+                                            // check below always passes.
                                             Group noneGroup = sitiowebOrigen.Web.SiteGroups.GetById(roleAssign.Member.Id);
                                             if (noneGroup != null)
                                             {
@@ -503,11 +584,10 @@ namespace AppShareUserPermissionsSite
                                                 newUser.Title = user1.Title;
                                                 try
                                                 {
-                                                    User collectionUser = noneGroup.Users.Add(newUser);
-                                                    // This executes the destination context, while the
-                                                    // pending add was queued on sitiowebOrigen. A
-                                                    // failure of either is caught below and logged as an
-                                                    // error for this user.
+                                                    // El usuario se crea en los usuarios del sitio destino.
+                                                    // A failure is caught below and logged as an error
+                                                    // for this user.
+                                                    User collectionUser = contextDestino.Web.SiteUsers.Add(newUser);
                                                     contextDestino.ExecuteQuery();
                                                 }
                                                 catch (Exception Ex_)
@@ -796,9 +876,8 @@ namespace AppShareUserPermissionsSite
             }
             catch (Exception Ex_)
             {
-                // This writes to the origin error label, not the destination one.
-                lblSiteSearchError.Text = valDefaultConectSiteMesajeNotPossible + @" : " + Ex_.Message;
-                lblSiteSearchError.ForeColor = Color.Red;
+                lblSiteMigrateError.Text = valDefaultConectSiteMesajeNotPossible + @" : " + Ex_.Message;
+                lblSiteMigrateError.ForeColor = Color.Red;
                 ReportarErrores(valDefaultConectSiteMesajeNotPossible + @" : " + Ex_.Message, valDefaultConectSiteMesajeNotPossible);
                 lblLogReview.Visible = true;
                 lnkLblLog.Visible = true;
@@ -1055,9 +1134,7 @@ namespace AppShareUserPermissionsSite
         {
             string domain = txtUserSiteSearch.Text.Trim().Split('\\')[1];
             string login = txtUserSiteSearch.Text.Trim().Split('\\')[0];
-            // The password is also split on the backslash and only the part before the first
-            // backslash is kept. For example, "ab\cd" sends "ab".
-            string password = txtPasswordSiteSearch.Text.Trim().Split('\\')[0];
+            string password = txtPasswordSiteSearch.Text.Trim();
             NetworkCredential myCred = new NetworkCredential(domain, password, login);
             return myCred;
         }
@@ -1070,9 +1147,7 @@ namespace AppShareUserPermissionsSite
         {
             string domain = txtUserSiteMigrate.Text.Trim().Split('\\')[1];
             string login = txtUserSiteMigrate.Text.Trim().Split('\\')[0];
-            // As in the origin credentials, only the text before the first backslash in the
-            // password is kept.
-            string password = txtPasswordSiteMigrate.Text.Trim().Split('\\')[0];
+            string password = txtPasswordSiteMigrate.Text.Trim();
             NetworkCredential myCred = new NetworkCredential(domain, password, login);
             return myCred;
         }
@@ -1087,19 +1162,22 @@ namespace AppShareUserPermissionsSite
         {
             ClientContext origin = sitiowebOrigen;
             origin.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
-            // The origin credentials are applied whichever context is passed in, so the
-            // destination check also authenticates with the origin user.
-            origin.Credentials = GetCredentialsOrigen();
+            // Las credenciales del contexto ya las asigno quien llama
             origin.ExecuteQuery();
             GroupCollection grupos = origin.Web.SiteGroups;
             Group grupo = grupos.GetByName(grupoInicial);
             // GetByName returns a client proxy that is not null even when no group has that name.
-            // A missing group makes this ExecuteQuery throw, and the exception propagates to the
-            // caller.
+            // A missing group makes the server answer an error, which means the group doesn't exist;
+            // other failures go to the caller's catch.
             origin.Load(grupo);
-            origin.ExecuteQuery();
-            // When ExecuteQuery succeeds, this branch returns true. A missing group throws instead
-            // of reaching the false branch.
+            try
+            {
+                origin.ExecuteQuery();
+            }
+            catch (ServerException)
+            {
+                grupo = null;
+            }
             if (grupo != null)
             {
                 return true;
@@ -1149,7 +1227,7 @@ namespace AppShareUserPermissionsSite
             try
             {
                 //si no existe el archivo manda default english
-                string file = @"Resources\Idioma.xml";
+                string file = @"Resources/Idioma.xml";
                 XDocument fileXml = XDocument.Load(file);
                 // Each Settings element produces its Languajes child text, or null when that child
                 // is missing.
@@ -1204,13 +1282,13 @@ namespace AppShareUserPermissionsSite
             // A null XmlResolver stops external entities and DTDs from being fetched while the
             // settings file loads.
             document.XmlResolver = null;
-            document.Load(@"Resources\Idioma.xml");
+            document.Load(@"Resources/Idioma.xml");
             XmlNode root = document.DocumentElement;
             // Search the node and change the value
             XmlNode node = root.SelectSingleNode("descendant::Languajes");
             node.InnerText = value;
             //Save the xml file with the new value in the property
-            document.Save(@"Resources\Idioma.xml");
+            document.Save(@"Resources/Idioma.xml");
         }
 
         /// <summary>
@@ -1249,8 +1327,6 @@ namespace AppShareUserPermissionsSite
 
             // Load Values
             valDefaultGroupSiteNone = GetResource(keyValGroupSiteNone, rsxr);
-            // keyValConectSiteMesajeNotPossible holds the same key string as keyValGroupSiteNone,
-            // so this message gets the "no group" resource text.
             valDefaultConectSiteMesajeNotPossible = GetResource(keyValConectSiteMesajeNotPossible, rsxr);
             valDefaultRequeridField = GetResource(keyValRequeridField, rsxr);
             valDefaultConectToSite = GetResource(keyValConectToSite, rsxr);
