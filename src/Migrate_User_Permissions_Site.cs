@@ -377,14 +377,16 @@ namespace AppShareUserPermissionsSite
             StartProgress();
             try
             {
-                // GetContextOrigen y GetContextDestino muestran el error de conexión en la etiqueta del sitio y retornan null
+                // GetContextOrigen y GetContextDestino muestran el error de conexión en la etiqueta
+                // del sitio y retornan null
                 ClientContext context = getContext();
                 if (context != null)
                 {
                     GroupCollection grupos = context.Web.SiteGroups;
                     context.Load(grupos);
                     context.ExecuteQuery();
-                    // El primer elemento es el de ningún grupo, que btnMigrarUsers_Click compara con valDefaultGroupSiteNone
+                    // El primer elemento es el de ningún grupo, que btnMigrarUsers_Click compara con
+                    // valDefaultGroupSiteNone
                     List<AtributosListGroup> listaGrupos = new List<AtributosListGroup>();
                     listaGrupos.Add(new AtributosListGroup { Titulo = valDefaultGroupSiteNone });
                     foreach (Group grupo in grupos)
@@ -584,9 +586,8 @@ namespace AppShareUserPermissionsSite
                                                 newUser.Title = user1.Title;
                                                 try
                                                 {
-                                                    // El usuario se crea en los usuarios del sitio destino.
-                                                    // A failure is caught below and logged as an error
-                                                    // for this user.
+                                                    // El usuario se crea en los usuarios del sitio destino; si
+                                                    // no se puede, el catch lo reporta en el log como no migrado.
                                                     User collectionUser = contextDestino.Web.SiteUsers.Add(newUser);
                                                     contextDestino.ExecuteQuery();
                                                 }
@@ -1162,7 +1163,7 @@ namespace AppShareUserPermissionsSite
         {
             ClientContext origin = sitiowebOrigen;
             origin.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
-            // Las credenciales del contexto ya las asigno quien llama
+            // Las credenciales del contexto ya las asignó quien llama
             origin.ExecuteQuery();
             GroupCollection grupos = origin.Web.SiteGroups;
             Group grupo = grupos.GetByName(grupoInicial);
@@ -1266,8 +1267,7 @@ namespace AppShareUserPermissionsSite
             var resources = (from d in rsxr.Cast<DictionaryEntry>()
                              where (d.Key.ToString().ToLower() == keyWord.ToLower())
                              select new { word = d.Value.ToString() }).ToList();
-            // First() throws when the key is not in the resx file. This happens, for example, with
-            // keyValErrorMigate, which is the value of keyValErrorMigrate.
+            // First() throws when the key is not in the resx file.
             return resources.First().word.ToString();
         }
 
