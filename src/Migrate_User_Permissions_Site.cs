@@ -1297,12 +1297,8 @@ namespace AppShareUserPermissionsSite
         /// <param name="rsxr"> Archivo resx</param>
         public void LoadFormApp(ResXResourceReader rsxr)
         {
-            // This builds a second form instance, which runs the constructor again and reads
-            // Idioma.xml. Only its Text is set and the form is never shown, so the visible title
-            // is not changed by this method.
-            Migrate_User_Permissions_Site frm = new Migrate_User_Permissions_Site();
             //Load Title App
-            frm.Text = GetResource(keyValTituloApp, rsxr);
+            this.Text = GetResource(keyValTituloApp, rsxr);
             valTituloApp = GetResource(keyValTituloApp, rsxr);
             //Load labels And BTNs
             lblTitulo.Text = GetResource(keyValDesApp, rsxr);
@@ -1347,6 +1343,7 @@ namespace AppShareUserPermissionsSite
             valDefaultStaticErrorReviewLog = GetResource(keyValErrorReviewLog, rsxr);
             lblLogReview.Text = GetResource(keyValErrorReviewLog, rsxr);
             valDefaultNoExist = GetResource(keyValNoExist, rsxr);
+            valDefaultUserLogin = GetResource(keyValUserLogin, rsxr);
             valDefaultDate = GetResource(keyValDate, rsxr);
             // This is the static copy of the date label written at the top of each log entry.
             valDefaultDateNow = GetResource(keyValDate, rsxr);

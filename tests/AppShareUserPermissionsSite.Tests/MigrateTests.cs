@@ -42,7 +42,8 @@ namespace AppShareUserPermissionsSite.Tests
                 var group = destino.Elements("Group").Single(g => (string)g.Attribute("Title") == "Miembros del Proyecto");
                 Assert.Equal(new[] { @"i:0#.w|contoso\cruiz", @"i:0#.w|contoso\jperez", @"i:0#.w|contoso\mlopez" }, Logins(destino, group));
                 Assert.Equal(3, group.Elements("Member").Count());
-                Assert.Contains(@"i:0#.w|contoso\exempleado", Ui.Log().Substring(log.Length));
+                string line = Ui.Log().Substring(log.Length).Split('\n').Single(l => l.Contains(@"contoso\exempleado"));
+                Assert.StartsWith(@"User not migrated: i:0#.w|contoso\exempleado", line);
                 Assert.True(form.Find<LinkLabel>("lnkLblLog").Visible);
                 form.Close();
             }

@@ -55,6 +55,7 @@ namespace AppShareUserPermissionsSite.Tests
                 var form = Ui.Open();
                 form.MenuItem("portuguêsToolStripMenuItem").PerformClick();
                 Assert.Contains("<Languajes>3</Languajes>", File.ReadAllText(Idioma));
+                Assert.Equal("Migrar Permissões de usuário", form.Text);
                 Assert.Equal("Site de Origem", form.Find<Label>("lblOrigen").Text);
                 Assert.Equal("Migrar", form.Find<Button>("btnMigrarUsers").Text);
                 Assert.Equal("Idioma", form.MenuItem("languToolStripMenuItem").Text);
@@ -64,6 +65,7 @@ namespace AppShareUserPermissionsSite.Tests
                 form.MenuItem("englishToolStripMenuItem").PerformClick();
                 Assert.Equal("Languaje", form.MenuItem("languToolStripMenuItem").Text);
                 Assert.Equal("About", form.MenuItem("aboutToolStripMenuItem").Text);
+                Assert.Equal("Migrate User Permissions", form.Text);
                 form.Close();
 
                 var next = Ui.Open();
