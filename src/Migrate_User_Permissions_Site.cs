@@ -1298,8 +1298,8 @@ namespace AppShareUserPermissionsSite
         public void LoadFormApp(ResXResourceReader rsxr)
         {
             //Load Title App
-            this.Text = GetResource(keyValTituloApp, rsxr);
             valTituloApp = GetResource(keyValTituloApp, rsxr);
+            this.Text = valTituloApp;
             //Load labels And BTNs
             lblTitulo.Text = GetResource(keyValDesApp, rsxr);
             lblOrigen.Text = GetResource(keyValOrigenSiteApp, rsxr);
