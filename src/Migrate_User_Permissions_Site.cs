@@ -238,11 +238,9 @@ namespace AppShareUserPermissionsSite
                 grpBoxMigrar.Visible = false;
                 lblLogReview.Visible = false;
                 lnkLblLog.Visible = false;
-                // This is day, month and year joined with no padding and no separator. For
-                // example, 5 March 2018 gives "532018" and 15 March 2018 gives "1532018", so
-                // different dates can produce the same file name: 1 November 2018 and 11 January
-                // 2018 both give "11112018".
-                aocarpeta = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString();
+                // This is day, month and year joined with no separator, the day and month padded
+                // to two digits so that each date gives its own name: 5 March 2018 gives "05032018".
+                aocarpeta = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString();
                 //Cambiar el cursor a modo default
                 Cursor = Cursors.Default;
                 //Load the app's metadata
@@ -379,7 +377,7 @@ namespace AppShareUserPermissionsSite
             {
                 // GetContextOrigen y GetContextDestino muestran el error de conexión en la etiqueta
                 // del sitio y retornan null
-                ClientContext context = getContext();
+                using ClientContext context = getContext();
                 if (context != null)
                 {
                     GroupCollection grupos = context.Web.SiteGroups;
@@ -425,9 +423,11 @@ namespace AppShareUserPermissionsSite
             {
                 lblErrorApp.Visible = true;
                 lblErrorApp.Text = "";
+                // El aviso de revisar el log es sólo de los errores de esta ejecución
+                errorInforme = string.Empty;
                 //Conectarse con el sitio web del content DB
-                ClientContext siteOrigen = GetContextOrigen();
-                ClientContext siteDestino = GetContextDestino();
+                using ClientContext siteOrigen = GetContextOrigen();
+                using ClientContext siteDestino = GetContextDestino();
 
                 if (siteOrigen != null && siteDestino != null)
                 {
@@ -444,8 +444,8 @@ namespace AppShareUserPermissionsSite
                         string grupoFinal = cbGrupoDestino.SelectedValue.ToString();
 
                         // Several new contexts are opened here. The ones passed on are
-                        // contextOrigen and contextDestino, and only sitiowebOrigen is disposed by
-                        // the using block.
+                        // contextOrigen and contextDestino; all are disposed when the using block
+                        // ends.
                         using (ClientContext sitiowebOrigen = GetContextOrigen())
                         {
                             // A RequestTimeout of -1 is passed so that large group queries are not
@@ -455,12 +455,12 @@ namespace AppShareUserPermissionsSite
                             sitiowebOrigen.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
                             sitiowebOrigen.Credentials = GetCredentialsOrigen();
 
-                            ClientContext contextOrigen = GetContextOrigen();
+                            using ClientContext contextOrigen = GetContextOrigen();
                             contextOrigen.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
                             contextOrigen.Credentials = GetCredentialsOrigen();
                             contextOrigen.ExecuteQuery();
 
-                            ClientContext contextDestino = GetContextDestino();
+                            using ClientContext contextDestino = GetContextDestino();
                             contextDestino.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
                             contextDestino.Credentials = GetCredentialsDestino();
                             contextDestino.ExecuteQuery();
@@ -474,14 +474,17 @@ namespace AppShareUserPermissionsSite
                                 lblErrorApp.Visible = true;
                                 lblErrorApp.ForeColor = System.Drawing.Color.Green;
                                 lblErrorApp.Text = valDefaultProcessGroup;
-                                // The return value is not checked, so the success message is shown
-                                // even when individual users failed. Failures per user appear only
-                                // in the log and in lblErrorApp.
+                                // The success message is shown only when no user failed. A failure
+                                // leaves its error, set by IsUserFromGroup or CreateUserFromGroup, in
+                                // lblErrorApp and in the log.
                                 bool valor = this.IsUserFromGroup(grupoInicial, grupoFinal, contextOrigen, contextDestino);
-                                lblErrorApp.Visible = true;
-                                lblErrorApp.ForeColor = System.Drawing.Color.Green;
-                                lblErrorApp.Text = valDefaultMigrateUserCorrectly;
-                                MessageBox.Show(valDefaultMigrateUserCorrectly, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                if (valor)
+                                {
+                                    lblErrorApp.Visible = true;
+                                    lblErrorApp.ForeColor = System.Drawing.Color.Green;
+                                    lblErrorApp.Text = valDefaultMigrateUserCorrectly;
+                                    MessageBox.Show(valDefaultMigrateUserCorrectly, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                }
                             }
                             else
                             {
@@ -518,12 +521,12 @@ namespace AppShareUserPermissionsSite
                             sitiowebOrigen.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
                             sitiowebOrigen.Credentials = GetCredentialsOrigen();
 
-                            ClientContext contextOrigen = GetContextOrigen();
+                            using ClientContext contextOrigen = GetContextOrigen();
                             contextOrigen.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
                             contextOrigen.Credentials = GetCredentialsOrigen();
                             contextOrigen.ExecuteQuery();
 
-                            ClientContext contextDestino = GetContextDestino();
+                            using ClientContext contextDestino = GetContextDestino();
                             contextDestino.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
                             contextDestino.Credentials = GetCredentialsDestino();
                             contextDestino.ExecuteQuery();
@@ -608,7 +611,7 @@ namespace AppShareUserPermissionsSite
                                             // This local shadows the field with the date key used
                                             // for the log file, so it matches the name
                                             // ReportarErrores uses today.
-                                            string aocarpeta = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString();
+                                            string aocarpeta = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString();
 
                                             ReportarErrores(valDefaultGroupFrom + " " + cbGrupoDestino.SelectedText.ToString() + " " + valDefaultNoUserMigratePossible + @": " + user.LoginName + " " + valDefaultNameUser + ": " + user.Title + " Email: " + user.Email, valDefaultNoExist);
                                             lblErrorApp.Text = valDefaultProcessGroup + @": " + valDefaultErrorReviewLog + (path + @"\log" + aocarpeta + ".txt").ToString();
@@ -670,9 +673,8 @@ namespace AppShareUserPermissionsSite
                 lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
             }
 
-            // errorInforme is static and set by every ReportarErrores call. It is cleared only on
-            // the input-validation paths above, so one logged error keeps adding this notice to
-            // later runs.
+            // errorInforme is static and set by every ReportarErrores call. It is cleared when the
+            // run starts, so only the errors of this run add this notice.
             if (errorInforme != string.Empty)
             {
                 lblErrorApp.Visible = true;
@@ -759,10 +761,10 @@ namespace AppShareUserPermissionsSite
         {
             try
             {
-                // The file name uses the same unpadded day, month and year key as the instance
+                // The file name uses the same padded day, month and year key as the instance
                 // field aocarpeta. Both must stay in step or the UI link points to a different
                 // file.
-                string aocarpeta = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString();
+                string aocarpeta = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString();
                 string logs = string.Empty;
                 // This sets the static notice that btnMigrarUsers_Click appends to the status text
                 // after a run.
@@ -789,7 +791,7 @@ namespace AppShareUserPermissionsSite
             {
                 // The fallback writes a one-line entry to the same file. If that write also fails,
                 // the exception escapes to the caller.
-                string aocarpeta = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString();
+                string aocarpeta = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString();
                 string logs = string.Empty;
                 String rutaArchivo = path;
                 rutaArchivo = path;
@@ -824,19 +826,15 @@ namespace AppShareUserPermissionsSite
                 // so the part after the backslash is passed as the user name and the part before
                 // it as the domain.
                 NetworkCredential myCred = new NetworkCredential(domain, password, login);
-                // The using block disposes the context when it exits, yet the same instance is
-                // stored and returned. Callers therefore receive a context that has already been
-                // disposed.
-                using (var context = new ClientContext(siteUrl))
-                {
-                    context.AuthenticationMode = ClientAuthenticationMode.Default;
-                    context.Credentials = myCred;
-                    context.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
-                    // ExecuteQuery here runs an empty batch. Its only use is as a connection and
-                    // credential probe: any failure lands in the catch, which returns null.
-                    context.ExecuteQuery();
-                    clientContext = context;
-                }
+                // El contexto no se libera aquí: lo libera quien lo recibe
+                var context = new ClientContext(siteUrl);
+                context.AuthenticationMode = ClientAuthenticationMode.Default;
+                context.Credentials = myCred;
+                context.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
+                // ExecuteQuery here runs an empty batch. Its only use is as a connection and
+                // credential probe: any failure lands in the catch, which returns null.
+                context.ExecuteQuery();
+                clientContext = context;
                 return clientContext;
             }
             catch (Exception e)
@@ -908,11 +906,11 @@ namespace AppShareUserPermissionsSite
                 // and the variable domain as the user name, which matches how NetworkCredential is
                 // built above.
                 DirectoryContext doctx = new DirectoryContext(DirectoryContextType.Domain, login, domain, password);
-                Domain gdomain = Domain.GetDomain(doctx);
-                DomainController infoDomain = gdomain.FindDomainController();
+                using Domain gdomain = Domain.GetDomain(doctx);
+                using DomainController infoDomain = gdomain.FindDomainController();
 
                 // This is the domain found above, bound with the same name and password pair.
-                PrincipalContext princi = new PrincipalContext(ContextType.Domain, gdomain.Name, domain, password);
+                using PrincipalContext princi = new PrincipalContext(ContextType.Domain, gdomain.Name, domain, password);
                 if (username.IndexOf('|') > -1)
                 {
                     samAccount = username.Split('|')[1];
@@ -923,32 +921,32 @@ namespace AppShareUserPermissionsSite
                 }
 
                 // FindByIdentity returns null when no match exists. In that case the array stays
-                // all null and the caller treats the user as not in the directory.
-                UserPrincipal usere = UserPrincipal.FindByIdentity(princi, samAccount);
+                // all null and the caller treats the user as not in the directory. The user
+                // principal also releases the directory entry below, which it owns.
+                using UserPrincipal usere = UserPrincipal.FindByIdentity(princi, samAccount);
                 if (usere != null)
                 {
                     DirectoryEntry entry = usere.GetUnderlyingObject() as DirectoryEntry;
                     if (entry != null)
                     {
                         string path = entry.Path;
-                        // The distinguished name is split on commas. It needs at least six parts,
-                        // or ous[5] throws and the catch leaves the entries null. Substring(3)
-                        // drops a two-letter prefix with its equals sign, for example "OU=Sales"
-                        // becomes "Sales".
+                        // The distinguished name is split on commas. A part that a shallower name
+                        // lacks is left empty, so a user found in the directory never gets a null
+                        // entry. Substring(3) drops a two-letter prefix with its equals sign, for
+                        // example "OU=Sales" becomes "Sales".
                         string[] ous = (path.Split(','));
-                        Babosadas[0] = ous[3].Trim().Substring(3);
-                        Babosadas[1] = ous[5].Trim().Substring(3);
-                        Babosadas[2] = ous[2].Trim().Substring(3);
-                        Babosadas[3] = ous[4].Trim().Substring(3);
+                        Babosadas[0] = ous.Length > 3 ? ous[3].Trim().Substring(3) : string.Empty;
+                        Babosadas[1] = ous.Length > 5 ? ous[5].Trim().Substring(3) : string.Empty;
+                        Babosadas[2] = ous.Length > 2 ? ous[2].Trim().Substring(3) : string.Empty;
+                        Babosadas[3] = ous.Length > 4 ? ous[4].Trim().Substring(3) : string.Empty;
                     }
                 }
             }
             catch (Exception Ex_)
             {
-                // Entry 1 being null is the signal that CreateUserFromGroup uses to log "not in
-                // directory" instead of adding the user.
-                Babosadas[0] = null;
-                Babosadas[1] = null;
+                // Una falla al consultar el directorio no dice que el usuario no exista: la
+                // reporta CreateUserFromGroup como error de la migración
+                throw;
             }
 
             return Babosadas;
@@ -964,7 +962,8 @@ namespace AppShareUserPermissionsSite
         /// <returns> bandera del resultado de la migración</returns>
         public bool IsUserFromGroup(string grupoInicial, string grupoFinal, ClientContext sitiowebOrigen, ClientContext sitiowebDestino)
         {
-            bool result = false;
+            // Verdadero mientras ningún usuario falle; el catch lo pone en falso
+            bool result = true;
             try
             {
                 ClientContext origin = sitiowebOrigen;
@@ -998,10 +997,9 @@ namespace AppShareUserPermissionsSite
                     });
 
 
-                    // Only the result for the last user is returned, and CreateUserFromGroup never
-                    // sets true. A failure for one user is logged inside the call and the loop
-                    // goes on to the next.
-                    result = CreateUserFromGroup(grupoFinal, oUser, sitiowebDestino, listaAtributos);
+                    // A failure for one user is logged inside the call, makes the result false and
+                    // the loop goes on to the next.
+                    result &= CreateUserFromGroup(grupoFinal, oUser, sitiowebDestino, listaAtributos);
                     // The list holds only the current user, and CreateUserFromGroup reads it with
                     // First(). Removing the entry here keeps it at one element.
                     listaAtributos.RemoveAll(x => x.Id == oUser.Id);
@@ -1071,8 +1069,8 @@ namespace AppShareUserPermissionsSite
                         // The Windows claims prefix is removed before the directory lookup. Any
                         // remaining pipe is handled inside GetOU.
                         string[] grupoOU_AD = GetOU(spUser.LoginName.Replace("i:0#.w|", ""));
-                        // Only users found in the directory, which have a fully parsed DN, are
-                        // added. The rest are logged as missing.
+                        // Only users found in the directory are added. The rest are logged as
+                        // missing.
                         if (grupoOU_AD[1] != null)
                         {
                             UserCreationInformation newUser = new UserCreationInformation();
@@ -1086,7 +1084,7 @@ namespace AppShareUserPermissionsSite
                         }
                         else
                         {
-                            string aocarpeta = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString();
+                            string aocarpeta = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString();
                             ReportarErrores(valDefaultUserLogin + @": " + user.LoginName + " " + valDefaultNameUser + ": " + user.Title + " Email: " + user.Email, valDefaultNoExist + " " + valDefaultActiveDirectory);
                             lblErrorApp.Text = valDefaultProcessGroup + @": " + valDefaultErrorReviewLog + " " + (path + @"\log" + aocarpeta + ".txt").ToString();
                             lblLogReview.Visible = true;
@@ -1095,6 +1093,8 @@ namespace AppShareUserPermissionsSite
                         }
                     }
                 }
+                // El usuario ya estaba, se agregó o quedó en el log como no existente en el directorio
+                result = true;
             }
             catch (Exception Ex_)
             {

@@ -74,7 +74,7 @@ namespace System.DirectoryServices.ActiveDirectory
         internal string Password { get; }
     }
 
-    public class Domain
+    public class Domain : IDisposable
     {
         private readonly XElement directory;
 
@@ -94,10 +94,17 @@ namespace System.DirectoryServices.ActiveDirectory
         {
             return new DomainController();
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class DomainController
+    public class DomainController : IDisposable
     {
+        public void Dispose()
+        {
+        }
     }
 }
 
@@ -105,7 +112,7 @@ namespace System.DirectoryServices.AccountManagement
 {
     public enum ContextType { Domain }
 
-    public class PrincipalContext
+    public class PrincipalContext : IDisposable
     {
         public PrincipalContext(ContextType contextType, string name, string userName, string password)
         {
@@ -113,9 +120,13 @@ namespace System.DirectoryServices.AccountManagement
         }
 
         internal XElement Directory { get; }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class UserPrincipal
+    public class UserPrincipal : IDisposable
     {
         private readonly DirectoryEntry entry;
 
@@ -137,6 +148,10 @@ namespace System.DirectoryServices.AccountManagement
         public object GetUnderlyingObject()
         {
             return entry;
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

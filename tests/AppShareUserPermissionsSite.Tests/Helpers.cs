@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -48,11 +49,33 @@ namespace AppShareUserPermissionsSite.Tests
             form.Find<Button>("btnConectSite" + side).PerformClick();
         }
 
-        public static string LogFile => @"c:\logsAppMigrate\log" + DateTime.Now.Day + DateTime.Now.Month + DateTime.Now.Year + ".txt";
+        public static string LogFile => @"c:\logsAppMigrate\log" + DateTime.Now.ToString("ddMMyyyy") + ".txt";
 
         public static string Log()
         {
             return File.Exists(LogFile) ? File.ReadAllText(LogFile) : "";
+        }
+
+        // Runs test with file holding text (or missing for null), and puts the file back afterwards.
+        public static void WithFile(string file, string text, Action test)
+        {
+            string saved = File.ReadAllText(file);
+            try
+            {
+                if (text == null)
+                {
+                    File.Delete(file);
+                }
+                else
+                {
+                    File.WriteAllText(file, text);
+                }
+                test();
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+            }
         }
 
         // Runs action, closing the message box that it shows; returns the box's caption, or null when none showed.
@@ -82,20 +105,28 @@ namespace AppShareUserPermissionsSite.Tests
         }
     }
 
-    // The stand-in SharePoint server on a free local port, serving a fresh copy of the sample sites.
+    // The stand-in SharePoint server on a free local port, serving a fresh copy of the sample sites. As in the README it
+    // runs in a process and folder of its own, so it signs accounts in against its own copy of directory.xml.
     public class Sites : IDisposable
     {
-        private readonly string dataFile = Path.GetTempFileName();
-        private readonly HttpListener listener;
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+        private readonly string dataFile;
+        private readonly Process server;
 
         public Sites()
         {
-            File.Copy("sites.xml", dataFile, true);
+            foreach (string file in new[] { "SharePointServer.exe", "ActiveDirectoryStandIn.dll", "directory.xml", "sites.xml" })
+            {
+                File.Copy(file, Path.Combine(folder, file));
+            }
+            dataFile = Path.Combine(folder, "sites.xml");
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            listener = SharePointServer.Server.Start(port, dataFile);
+            server = Process.Start(new ProcessStartInfo("mono", "SharePointServer.exe " + port + " sites.xml") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true });
+            // Its first line tells that it listens.
+            server.StandardOutput.ReadLine();
             Url = "http://localhost:" + port + "/sites/";
         }
 
@@ -114,8 +145,9 @@ namespace AppShareUserPermissionsSite.Tests
 
         public void Dispose()
         {
-            listener.Stop();
-            File.Delete(dataFile);
+            server.Kill();
+            server.WaitForExit();
+            Directory.Delete(folder, true);
         }
     }
 }

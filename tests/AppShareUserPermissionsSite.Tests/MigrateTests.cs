@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -36,7 +37,10 @@ namespace AppShareUserPermissionsSite.Tests
             {
                 var form = Connected(sites);
                 string log = Ui.Log();
-                Assert.Equal("", Migrate(form, "Miembros del Proyecto", "Miembros del Proyecto"));
+                // cruiz sits in an OU right under the domain, a shorter name than the others'.
+                string directory = File.ReadAllText("directory.xml");
+                Ui.WithFile("directory.xml", directory.Replace("CN=Carlos Ruiz,OU=Finanzas,OU=Usuarios,OU=Bogota", "CN=Carlos Ruiz,OU=Usuarios"),
+                    () => Assert.Equal("", Migrate(form, "Miembros del Proyecto", "Miembros del Proyecto")));
 
                 var destino = sites.Site("destino");
                 var group = destino.Elements("Group").Single(g => (string)g.Attribute("Title") == "Miembros del Proyecto");
@@ -45,6 +49,12 @@ namespace AppShareUserPermissionsSite.Tests
                 string line = Ui.Log().Substring(log.Length).Split('\n').Single(l => l.Contains(@"contoso\exempleado"));
                 Assert.StartsWith(@"User not migrated: i:0#.w|contoso\exempleado", line);
                 Assert.True(form.Find<LinkLabel>("lnkLblLog").Visible);
+
+                // With the directory out of the program's reach, agomez is neither added nor taken for unknown, and no success shows.
+                Ui.WithFile("directory.xml", null, () => Assert.Null(Migrate(form, "Visitantes Origen", "Propietarios Destino")));
+                Assert.StartsWith("Error migrating the users, error detail :", form.Find<TextBox>("lblErrorApp").Text);
+                destino = sites.Site("destino");
+                Assert.Equal(2, destino.Elements("Group").Single(g => (string)g.Attribute("Title") == "Propietarios Destino").Elements("Member").Count());
                 form.Close();
             }
         }

@@ -12,23 +12,7 @@ namespace AppShareUserPermissionsSite.Tests
         // Runs test with Idioma.xml holding code (or missing for null), and puts the file back afterwards.
         private static void WithIdioma(string code, Action test)
         {
-            string saved = File.ReadAllText(Idioma);
-            try
-            {
-                if (code == null)
-                {
-                    File.Delete(Idioma);
-                }
-                else
-                {
-                    File.WriteAllText(Idioma, "<Settings><Languajes>" + code + "</Languajes></Settings>");
-                }
-                test();
-            }
-            finally
-            {
-                File.WriteAllText(Idioma, saved);
-            }
+            Ui.WithFile(Idioma, code == null ? null : "<Settings><Languajes>" + code + "</Languajes></Settings>", test);
         }
 
         [Fact]
