@@ -543,11 +543,11 @@ namespace AppShareUserPermissionsSite
                             // Only role assignments made directly on the origin web are read.
                             // Members that are groups are skipped by the PrincipalType check
                             // below.
-                            RoleAssignmentCollection roleAssignd = contextOrigen.Web.RoleAssignments;
-                            contextOrigen.Load(roleAssignd);
+                            RoleAssignmentCollection roleAssignments = contextOrigen.Web.RoleAssignments;
+                            contextOrigen.Load(roleAssignments);
                             contextOrigen.ExecuteQuery();
 
-                            foreach (RoleAssignment roleAssign in roleAssignd)
+                            foreach (RoleAssignment roleAssign in roleAssignments)
                             {
                                 // Each member is loaded separately, which costs one server call
                                 // per role assignment.
@@ -816,16 +816,12 @@ namespace AppShareUserPermissionsSite
             {
                 ClientContext clientContext = null;
                 string siteUrl = txturlSiteSearch.Text.Trim();
-                // The text field is split on the backslash as "a\b". Index 1 goes to the variable
-                // named domain and index 0 to login. A value with no backslash has no index 1, so
-                // the call throws and is caught below, which returns null.
-                string domain = txtUserSiteSearch.Text.Trim().Split('\\')[1];
-                string login = txtUserSiteSearch.Text.Trim().Split('\\')[0];
+                // The text field is split on the backslash as "domain\login". A value with no
+                // backslash has no index 1, so the call throws and is caught below, which returns null.
+                string login = txtUserSiteSearch.Text.Trim().Split('\\')[1];
+                string domain = txtUserSiteSearch.Text.Trim().Split('\\')[0];
                 string password = txtPasswordSiteSearch.Text.Trim();
-                // NetworkCredential takes its arguments in the order (userName, password, domain),
-                // so the part after the backslash is passed as the user name and the part before
-                // it as the domain.
-                NetworkCredential myCred = new NetworkCredential(domain, password, login);
+                NetworkCredential myCred = new NetworkCredential(login, password, domain);
                 // El contexto no se libera aquí: lo libera quien lo recibe
                 var context = new ClientContext(siteUrl);
                 context.AuthenticationMode = ClientAuthenticationMode.Default;
@@ -863,10 +859,10 @@ namespace AppShareUserPermissionsSite
                 // This uses the same backslash split as the origin context. Index 1 is passed as
                 // the user name and index 0 as the domain, and text with no backslash makes this
                 // method return null.
-                string domain = txtUserSiteMigrate.Text.Trim().Split('\\')[1];
-                string login = txtUserSiteMigrate.Text.Trim().Split('\\')[0];
+                string login = txtUserSiteMigrate.Text.Trim().Split('\\')[1];
+                string domain = txtUserSiteMigrate.Text.Trim().Split('\\')[0];
                 string password = txtPasswordSiteMigrate.Text.Trim();
-                NetworkCredential myCred = new NetworkCredential(domain, password, login);
+                NetworkCredential myCred = new NetworkCredential(login, password, domain);
                 ClientContext context = new ClientContext(siteUrl);
                 context.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
                 context.Credentials = myCred;
@@ -893,24 +889,21 @@ namespace AppShareUserPermissionsSite
         public string[] GetOU(string username)
         {
             //obtengo la OU del Ldap a traves del usuario registrado
-            string[] Babosadas = new string[5];
+            string[] unidadesOrganizativas = new string[5];
             string samAccount = string.Empty;
             try
             {
                 string urlSitioOrigen = (txturlSiteSearch.Text.Trim());
-                string domain = txtUserSiteSearch.Text.Trim().Split('\\')[1];
-                string login = txtUserSiteSearch.Text.Trim().Split('\\')[0];
+                string login = txtUserSiteSearch.Text.Trim().Split('\\')[1];
+                string domain = txtUserSiteSearch.Text.Trim().Split('\\')[0];
                 string password = txtPasswordSiteSearch.Text.Trim();
-                NetworkCredential myCred = new NetworkCredential(domain, password, login);
-                // DirectoryContext(type, name, user, password) receives login as the domain name
-                // and the variable domain as the user name, which matches how NetworkCredential is
-                // built above.
-                DirectoryContext doctx = new DirectoryContext(DirectoryContextType.Domain, login, domain, password);
+                NetworkCredential myCred = new NetworkCredential(login, password, domain);
+                DirectoryContext doctx = new DirectoryContext(DirectoryContextType.Domain, domain, login, password);
                 using Domain gdomain = Domain.GetDomain(doctx);
                 using DomainController infoDomain = gdomain.FindDomainController();
 
                 // This is the domain found above, bound with the same name and password pair.
-                using PrincipalContext princi = new PrincipalContext(ContextType.Domain, gdomain.Name, domain, password);
+                using PrincipalContext princi = new PrincipalContext(ContextType.Domain, gdomain.Name, login, password);
                 if (username.IndexOf('|') > -1)
                 {
                     samAccount = username.Split('|')[1];
@@ -923,10 +916,10 @@ namespace AppShareUserPermissionsSite
                 // FindByIdentity returns null when no match exists. In that case the array stays
                 // all null and the caller treats the user as not in the directory. The user
                 // principal also releases the directory entry below, which it owns.
-                using UserPrincipal usere = UserPrincipal.FindByIdentity(princi, samAccount);
-                if (usere != null)
+                using UserPrincipal usuario = UserPrincipal.FindByIdentity(princi, samAccount);
+                if (usuario != null)
                 {
-                    DirectoryEntry entry = usere.GetUnderlyingObject() as DirectoryEntry;
+                    DirectoryEntry entry = usuario.GetUnderlyingObject() as DirectoryEntry;
                     if (entry != null)
                     {
                         string path = entry.Path;
@@ -935,10 +928,10 @@ namespace AppShareUserPermissionsSite
                         // entry. Substring(3) drops a two-letter prefix with its equals sign, for
                         // example "OU=Sales" becomes "Sales".
                         string[] ous = (path.Split(','));
-                        Babosadas[0] = ous.Length > 3 ? ous[3].Trim().Substring(3) : string.Empty;
-                        Babosadas[1] = ous.Length > 5 ? ous[5].Trim().Substring(3) : string.Empty;
-                        Babosadas[2] = ous.Length > 2 ? ous[2].Trim().Substring(3) : string.Empty;
-                        Babosadas[3] = ous.Length > 4 ? ous[4].Trim().Substring(3) : string.Empty;
+                        unidadesOrganizativas[0] = ous.Length > 3 ? ous[3].Trim().Substring(3) : string.Empty;
+                        unidadesOrganizativas[1] = ous.Length > 5 ? ous[5].Trim().Substring(3) : string.Empty;
+                        unidadesOrganizativas[2] = ous.Length > 2 ? ous[2].Trim().Substring(3) : string.Empty;
+                        unidadesOrganizativas[3] = ous.Length > 4 ? ous[4].Trim().Substring(3) : string.Empty;
                     }
                 }
             }
@@ -949,7 +942,7 @@ namespace AppShareUserPermissionsSite
                 throw;
             }
 
-            return Babosadas;
+            return unidadesOrganizativas;
         }
 
         /// <summary>
@@ -974,13 +967,13 @@ namespace AppShareUserPermissionsSite
                 origin.ExecuteQuery();
 
                 //traigo la coleccion de los grupos del sitio web origen
-                GroupCollection existingRoleAss_1 = origin.Web.SiteGroups;
+                GroupCollection gruposOrigen = origin.Web.SiteGroups;
                 //todos los login en usuarios del grupo inicial 
-                Group oRoleDefinitionBinding = existingRoleAss_1.GetByName(grupoInicial);
+                Group grupoOrigen = gruposOrigen.GetByName(grupoInicial);
 
                 // Loading the users throws when grupoInicial does not exist in the origin site,
                 // and the catch logs the error.
-                UserCollection collAllUsers_ = oRoleDefinitionBinding.Users;
+                UserCollection collAllUsers_ = grupoOrigen.Users;
                 origin.Load(collAllUsers_);
                 origin.ExecuteQuery();
                 List<AtributosUser> listaAtributos = new List<AtributosUser>();
@@ -1044,13 +1037,13 @@ namespace AppShareUserPermissionsSite
                 destino.Credentials = GetCredentialsDestino();
                 destino.ExecuteQuery();
 
-                GroupCollection existingRoleAss_2 = destino.Web.SiteGroups;
-                Group olistDestinoMember = existingRoleAss_2.GetByName(grupoFinal);
-                UserCollection userExisteEsa_ = olistDestinoMember.Users;
-                destino.Load(userExisteEsa_);
+                GroupCollection gruposDestino = destino.Web.SiteGroups;
+                Group grupoDestino = gruposDestino.GetByName(grupoFinal);
+                UserCollection usuariosGrupoDestino = grupoDestino.Users;
+                destino.Load(usuariosGrupoDestino);
                 destino.ExecuteQuery();
                 //Se obtiene todo los usuarios del grupo correspondiente a el sitio Destino
-                foreach (User existUsr in userExisteEsa_)
+                foreach (User existUsr in usuariosGrupoDestino)
                 {
                     // Login names are compared exactly, including the claims prefix, so a
                     // different encoding of the same account counts as a new user.
@@ -1079,7 +1072,7 @@ namespace AppShareUserPermissionsSite
                             newUser.Title = user.Title;
                             // The add is only queued. It reaches the destination group when
                             // ExecuteQuery runs on the next line.
-                            User collectionUser = olistDestinoMember.Users.Add(newUser);
+                            User collectionUser = grupoDestino.Users.Add(newUser);
                             destino.ExecuteQuery();
                         }
                         else
@@ -1133,10 +1126,10 @@ namespace AppShareUserPermissionsSite
         /// <returns>se obtinene credenciales</returns>
         public NetworkCredential GetCredentialsOrigen()
         {
-            string domain = txtUserSiteSearch.Text.Trim().Split('\\')[1];
-            string login = txtUserSiteSearch.Text.Trim().Split('\\')[0];
+            string login = txtUserSiteSearch.Text.Trim().Split('\\')[1];
+            string domain = txtUserSiteSearch.Text.Trim().Split('\\')[0];
             string password = txtPasswordSiteSearch.Text.Trim();
-            NetworkCredential myCred = new NetworkCredential(domain, password, login);
+            NetworkCredential myCred = new NetworkCredential(login, password, domain);
             return myCred;
         }
 
@@ -1146,10 +1139,10 @@ namespace AppShareUserPermissionsSite
         /// <returns>se obtinene credenciales</returns>
         public NetworkCredential GetCredentialsDestino()
         {
-            string domain = txtUserSiteMigrate.Text.Trim().Split('\\')[1];
-            string login = txtUserSiteMigrate.Text.Trim().Split('\\')[0];
+            string login = txtUserSiteMigrate.Text.Trim().Split('\\')[1];
+            string domain = txtUserSiteMigrate.Text.Trim().Split('\\')[0];
             string password = txtPasswordSiteMigrate.Text.Trim();
-            NetworkCredential myCred = new NetworkCredential(domain, password, login);
+            NetworkCredential myCred = new NetworkCredential(login, password, domain);
             return myCred;
         }
 
