@@ -217,7 +217,7 @@ namespace AppShareUserPermissionsSite
                 {
                     // This creates the log folder before any ReportarErrores call. StreamWriter
                     // does not create missing folders, so logging would fail without it.
-                    DirectoryInfo Carpeta = Directory.CreateDirectory(path);
+                    Directory.CreateDirectory(path);
                 }
                 // Cuando me conecto al sitio de origen
                 lblSiteSearchError.Text = "";
@@ -304,7 +304,7 @@ namespace AppShareUserPermissionsSite
                 lnkLblLog.Visible = true;
                 // The log path shown is built the same way ReportarErrores builds it, so the link
                 // opens the file that was just written.
-                lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+                lnkLblLog.Text = path + @"\log" + aocarpeta + ".txt";
             }
 
         }
@@ -406,7 +406,7 @@ namespace AppShareUserPermissionsSite
                 ReportarErrores(valDefaultErrorConectToSite + Ex_.Message, valDefaultConectSiteMesajeNotPossible);
                 lblLogReview.Visible = true;
                 lnkLblLog.Visible = true;
-                lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+                lnkLblLog.Text = path + @"\log" + aocarpeta + ".txt";
             }
             grpBoxCargando.Visible = false;
             CloseProgress();
@@ -451,7 +451,6 @@ namespace AppShareUserPermissionsSite
                             // A RequestTimeout of -1 is passed so that large group queries are not
                             // cut off by the default request timeout.
                             sitiowebOrigen.RequestTimeout = -1;
-                            Web spWeb = sitiowebOrigen.Web;
                             sitiowebOrigen.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
                             sitiowebOrigen.Credentials = GetCredentialsOrigen();
 
@@ -553,7 +552,7 @@ namespace AppShareUserPermissionsSite
                                 // per role assignment.
                                 contextOrigen.Load(roleAssign.Member);
                                 contextOrigen.ExecuteQuery();
-                                if (roleAssign.Member.PrincipalType.ToString() == "User")
+                                if (roleAssign.Member.PrincipalType == PrincipalType.User)
                                 {
                                     if (roleAssign.Member.LoginName != string.Empty)
                                     {
@@ -572,7 +571,6 @@ namespace AppShareUserPermissionsSite
                                             Tag = user.Tag,
                                             UserId = user.UserId
                                         });
-                                        string currentUser = roleAssign.Member.LoginName;
                                         if (listaAtributos != null)
                                         {
                                             // GetById returns a proxy that is never null, so the
@@ -591,16 +589,16 @@ namespace AppShareUserPermissionsSite
                                                 {
                                                     // El usuario se crea en los usuarios del sitio destino; si
                                                     // no se puede, el catch lo reporta en el log como no migrado.
-                                                    User collectionUser = contextDestino.Web.SiteUsers.Add(newUser);
+                                                    contextDestino.Web.SiteUsers.Add(newUser);
                                                     contextDestino.ExecuteQuery();
                                                 }
                                                 catch (Exception Ex_)
                                                 {
                                                     ReportarErrores(valDefaultUserLogin + @": " + user.LoginName + " " + valDefaultNameUser + ": " + user.Title + " Email: " + user.Email, valDefaultNoExist);
-                                                    lblErrorApp.Text = valDefaultProcessGroup + @": " + valDefaultErrorReviewLog + (path + @"\log" + aocarpeta + ".txt").ToString();
+                                                    lblErrorApp.Text = valDefaultProcessGroup + @": " + valDefaultErrorReviewLog + path + @"\log" + aocarpeta + ".txt";
                                                     lblLogReview.Visible = true;
                                                     lnkLblLog.Visible = true;
-                                                    lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+                                                    lnkLblLog.Text = path + @"\log" + aocarpeta + ".txt";
                                                 }
 
 
@@ -613,11 +611,11 @@ namespace AppShareUserPermissionsSite
                                             // ReportarErrores uses today.
                                             string aocarpeta = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString();
 
-                                            ReportarErrores(valDefaultGroupFrom + " " + cbGrupoDestino.SelectedText.ToString() + " " + valDefaultNoUserMigratePossible + @": " + user.LoginName + " " + valDefaultNameUser + ": " + user.Title + " Email: " + user.Email, valDefaultNoExist);
-                                            lblErrorApp.Text = valDefaultProcessGroup + @": " + valDefaultErrorReviewLog + (path + @"\log" + aocarpeta + ".txt").ToString();
+                                            ReportarErrores(valDefaultGroupFrom + " " + cbGrupoDestino.SelectedText + " " + valDefaultNoUserMigratePossible + @": " + user.LoginName + " " + valDefaultNameUser + ": " + user.Title + " Email: " + user.Email, valDefaultNoExist);
+                                            lblErrorApp.Text = valDefaultProcessGroup + @": " + valDefaultErrorReviewLog + path + @"\log" + aocarpeta + ".txt";
                                             lblLogReview.Visible = true;
                                             lnkLblLog.Visible = true;
-                                            lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+                                            lnkLblLog.Text = path + @"\log" + aocarpeta + ".txt";
                                         }
 
                                         // The list is local to this iteration, so removing the
@@ -670,7 +668,7 @@ namespace AppShareUserPermissionsSite
                 ReportarErrores(valDefaultErrorMigrate + @": " + Ex_.Message, valDefaultErrorMigrating);
                 lblLogReview.Visible = true;
                 lnkLblLog.Visible = true;
-                lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+                lnkLblLog.Text = path + @"\log" + aocarpeta + ".txt";
             }
 
             // errorInforme is static and set by every ReportarErrores call. It is cleared when the
@@ -765,16 +763,13 @@ namespace AppShareUserPermissionsSite
                 // field aocarpeta. Both must stay in step or the UI link points to a different
                 // file.
                 string aocarpeta = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString();
-                string logs = string.Empty;
                 // This sets the static notice that btnMigrarUsers_Click appends to the status text
                 // after a run.
-                errorInforme = valDefaultStaticErrorReviewLog + @" " + (path + @"\log" + aocarpeta + ".txt").ToString();
-                String rutaArchivo = path;
-                rutaArchivo = path;
+                errorInforme = valDefaultStaticErrorReviewLog + @" " + path + @"\log" + aocarpeta + ".txt";
 
                 // Passing true opens the file in append mode, so each day's file collects every
                 // entry. Each entry is a date line, the type, the message and a separator.
-                using (StreamWriter sw = new StreamWriter((path + @"\log" + aocarpeta + ".txt").ToString(), true))
+                using (StreamWriter sw = new StreamWriter(path + @"\log" + aocarpeta + ".txt", true))
                 {
                     sw.Flush();
                     // The date is written as day/month/year with no zero padding, for example
@@ -792,11 +787,8 @@ namespace AppShareUserPermissionsSite
                 // The fallback writes a one-line entry to the same file. If that write also fails,
                 // the exception escapes to the caller.
                 string aocarpeta = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString();
-                string logs = string.Empty;
-                String rutaArchivo = path;
-                rutaArchivo = path;
 
-                using (StreamWriter sw = new StreamWriter((path + @"\log" + aocarpeta + ".txt").ToString(), true))
+                using (StreamWriter sw = new StreamWriter(path + @"\log" + aocarpeta + ".txt", true))
                 {
                     sw.Flush();
                     sw.WriteLine(valDefaultStaticFilePermissions + @" " + e.Message);
@@ -814,7 +806,6 @@ namespace AppShareUserPermissionsSite
         {
             try
             {
-                ClientContext clientContext = null;
                 string siteUrl = txturlSiteSearch.Text.Trim();
                 // The text field is split on the backslash as "domain\login". A value with no
                 // backslash has no index 1, so the call throws and is caught below, which returns null.
@@ -830,8 +821,7 @@ namespace AppShareUserPermissionsSite
                 // ExecuteQuery here runs an empty batch. Its only use is as a connection and
                 // credential probe: any failure lands in the catch, which returns null.
                 context.ExecuteQuery();
-                clientContext = context;
-                return clientContext;
+                return context;
             }
             catch (Exception e)
             {
@@ -842,7 +832,7 @@ namespace AppShareUserPermissionsSite
                 ReportarErrores(valDefaultConectSiteMesajeNotPossible + @" : " + e.Message, valDefaultConectSiteMesajeNotPossible);
                 lblLogReview.Visible = true;
                 lnkLblLog.Visible = true;
-                lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+                lnkLblLog.Text = path + @"\log" + aocarpeta + ".txt";
                 return null;
             }
         }
@@ -876,7 +866,7 @@ namespace AppShareUserPermissionsSite
                 ReportarErrores(valDefaultConectSiteMesajeNotPossible + @" : " + Ex_.Message, valDefaultConectSiteMesajeNotPossible);
                 lblLogReview.Visible = true;
                 lnkLblLog.Visible = true;
-                lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+                lnkLblLog.Text = path + @"\log" + aocarpeta + ".txt";
                 return null;
             }
         }
@@ -893,11 +883,9 @@ namespace AppShareUserPermissionsSite
             string samAccount = string.Empty;
             try
             {
-                string urlSitioOrigen = (txturlSiteSearch.Text.Trim());
                 string login = txtUserSiteSearch.Text.Trim().Split('\\')[1];
                 string domain = txtUserSiteSearch.Text.Trim().Split('\\')[0];
                 string password = txtPasswordSiteSearch.Text.Trim();
-                NetworkCredential myCred = new NetworkCredential(login, password, domain);
                 DirectoryContext doctx = new DirectoryContext(DirectoryContextType.Domain, domain, login, password);
                 using Domain gdomain = Domain.GetDomain(doctx);
                 using DomainController infoDomain = gdomain.FindDomainController();
@@ -1009,7 +997,7 @@ namespace AppShareUserPermissionsSite
                 ReportarErrores(valDefaultErrorMigrate + @" :" + Ex_.Message, valDefaultErrorMigrating);
                 lblLogReview.Visible = true;
                 lnkLblLog.Visible = true;
-                lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+                lnkLblLog.Text = path + @"\log" + aocarpeta + ".txt";
             }
 
             return result;
@@ -1072,17 +1060,17 @@ namespace AppShareUserPermissionsSite
                             newUser.Title = user.Title;
                             // The add is only queued. It reaches the destination group when
                             // ExecuteQuery runs on the next line.
-                            User collectionUser = grupoDestino.Users.Add(newUser);
+                            grupoDestino.Users.Add(newUser);
                             destino.ExecuteQuery();
                         }
                         else
                         {
                             string aocarpeta = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString();
                             ReportarErrores(valDefaultUserLogin + @": " + user.LoginName + " " + valDefaultNameUser + ": " + user.Title + " Email: " + user.Email, valDefaultNoExist + " " + valDefaultActiveDirectory);
-                            lblErrorApp.Text = valDefaultProcessGroup + @": " + valDefaultErrorReviewLog + " " + (path + @"\log" + aocarpeta + ".txt").ToString();
+                            lblErrorApp.Text = valDefaultProcessGroup + @": " + valDefaultErrorReviewLog + " " + path + @"\log" + aocarpeta + ".txt";
                             lblLogReview.Visible = true;
                             lnkLblLog.Visible = true;
-                            lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+                            lnkLblLog.Text = path + @"\log" + aocarpeta + ".txt";
                         }
                     }
                 }
@@ -1098,7 +1086,7 @@ namespace AppShareUserPermissionsSite
                 ReportarErrores(valDefaultErrorMigrate + @" : " + Ex_.Message, valDefaultErrorMigrating);
                 lblLogReview.Visible = true;
                 lnkLblLog.Visible = true;
-                lnkLblLog.Text = (path + @"\log" + aocarpeta + ".txt").ToString();
+                lnkLblLog.Text = path + @"\log" + aocarpeta + ".txt";
             }
 
             return result;
@@ -1129,8 +1117,7 @@ namespace AppShareUserPermissionsSite
             string login = txtUserSiteSearch.Text.Trim().Split('\\')[1];
             string domain = txtUserSiteSearch.Text.Trim().Split('\\')[0];
             string password = txtPasswordSiteSearch.Text.Trim();
-            NetworkCredential myCred = new NetworkCredential(login, password, domain);
-            return myCred;
+            return new NetworkCredential(login, password, domain);
         }
 
         /// <summary>
@@ -1142,8 +1129,7 @@ namespace AppShareUserPermissionsSite
             string login = txtUserSiteMigrate.Text.Trim().Split('\\')[1];
             string domain = txtUserSiteMigrate.Text.Trim().Split('\\')[0];
             string password = txtPasswordSiteMigrate.Text.Trim();
-            NetworkCredential myCred = new NetworkCredential(login, password, domain);
-            return myCred;
+            return new NetworkCredential(login, password, domain);
         }
 
         /// <summary>
@@ -1261,7 +1247,7 @@ namespace AppShareUserPermissionsSite
                              where (d.Key.ToString().ToLower() == keyWord.ToLower())
                              select new { word = d.Value.ToString() }).ToList();
             // First() throws when the key is not in the resx file.
-            return resources.First().word.ToString();
+            return resources.First().word;
         }
 
 
