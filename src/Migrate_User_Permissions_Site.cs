@@ -448,9 +448,9 @@ namespace AppShareUserPermissionsSite
                         // ends.
                         using (ClientContext sitiowebOrigen = GetContextOrigen())
                         {
-                            // A RequestTimeout of -1 is passed so that large group queries are not
+                            // An infinite RequestTimeout is passed so that large group queries are not
                             // cut off by the default request timeout.
-                            sitiowebOrigen.RequestTimeout = -1;
+                            sitiowebOrigen.RequestTimeout = Timeout.Infinite;
                             sitiowebOrigen.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
                             sitiowebOrigen.Credentials = GetCredentialsOrigen();
 
@@ -515,7 +515,7 @@ namespace AppShareUserPermissionsSite
                         lblErrorApp.Text = "";
                         using (ClientContext sitiowebOrigen = GetContextOrigen())
                         {
-                            sitiowebOrigen.RequestTimeout = -1;
+                            sitiowebOrigen.RequestTimeout = Timeout.Infinite;
                             Web spWeb = sitiowebOrigen.Web;
                             sitiowebOrigen.ExecutingWebRequest += new EventHandler<WebRequestEventArgs>(clientContext_ExecutingWebRequest);
                             sitiowebOrigen.Credentials = GetCredentialsOrigen();
