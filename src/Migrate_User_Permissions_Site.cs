@@ -881,53 +881,46 @@ namespace AppShareUserPermissionsSite
             //obtengo la OU del Ldap a traves del usuario registrado
             string[] unidadesOrganizativas = new string[5];
             string samAccount = string.Empty;
-            try
+            // Una falla al consultar el directorio no se captura aquí: la reporta CreateUserFromGroup
+            // como error de la migración
+            string login = txtUserSiteSearch.Text.Trim().Split('\\')[1];
+            string domain = txtUserSiteSearch.Text.Trim().Split('\\')[0];
+            string password = txtPasswordSiteSearch.Text.Trim();
+            DirectoryContext doctx = new DirectoryContext(DirectoryContextType.Domain, domain, login, password);
+            using Domain gdomain = Domain.GetDomain(doctx);
+            using DomainController infoDomain = gdomain.FindDomainController();
+
+            // This is the domain found above, bound with the same name and password pair.
+            using PrincipalContext princi = new PrincipalContext(ContextType.Domain, gdomain.Name, login, password);
+            if (username.IndexOf('|') > -1)
             {
-                string login = txtUserSiteSearch.Text.Trim().Split('\\')[1];
-                string domain = txtUserSiteSearch.Text.Trim().Split('\\')[0];
-                string password = txtPasswordSiteSearch.Text.Trim();
-                DirectoryContext doctx = new DirectoryContext(DirectoryContextType.Domain, domain, login, password);
-                using Domain gdomain = Domain.GetDomain(doctx);
-                using DomainController infoDomain = gdomain.FindDomainController();
-
-                // This is the domain found above, bound with the same name and password pair.
-                using PrincipalContext princi = new PrincipalContext(ContextType.Domain, gdomain.Name, login, password);
-                if (username.IndexOf('|') > -1)
-                {
-                    samAccount = username.Split('|')[1];
-                }
-                else
-                {
-                    samAccount = username;
-                }
-
-                // FindByIdentity returns null when no match exists. In that case the array stays
-                // all null and the caller treats the user as not in the directory. The user
-                // principal also releases the directory entry below, which it owns.
-                using UserPrincipal usuario = UserPrincipal.FindByIdentity(princi, samAccount);
-                if (usuario != null)
-                {
-                    DirectoryEntry entry = usuario.GetUnderlyingObject() as DirectoryEntry;
-                    if (entry != null)
-                    {
-                        string path = entry.Path;
-                        // The distinguished name is split on commas. A part that a shallower name
-                        // lacks is left empty, so a user found in the directory never gets a null
-                        // entry. Substring(3) drops a two-letter prefix with its equals sign, for
-                        // example "OU=Sales" becomes "Sales".
-                        string[] ous = (path.Split(','));
-                        unidadesOrganizativas[0] = ous.Length > 3 ? ous[3].Trim().Substring(3) : string.Empty;
-                        unidadesOrganizativas[1] = ous.Length > 5 ? ous[5].Trim().Substring(3) : string.Empty;
-                        unidadesOrganizativas[2] = ous.Length > 2 ? ous[2].Trim().Substring(3) : string.Empty;
-                        unidadesOrganizativas[3] = ous.Length > 4 ? ous[4].Trim().Substring(3) : string.Empty;
-                    }
-                }
+                samAccount = username.Split('|')[1];
             }
-            catch (Exception Ex_)
+            else
             {
-                // Una falla al consultar el directorio no dice que el usuario no exista: la
-                // reporta CreateUserFromGroup como error de la migración
-                throw;
+                samAccount = username;
+            }
+
+            // FindByIdentity returns null when no match exists. In that case the array stays
+            // all null and the caller treats the user as not in the directory. The user
+            // principal also releases the directory entry below, which it owns.
+            using UserPrincipal usuario = UserPrincipal.FindByIdentity(princi, samAccount);
+            if (usuario != null)
+            {
+                DirectoryEntry entry = usuario.GetUnderlyingObject() as DirectoryEntry;
+                if (entry != null)
+                {
+                    string path = entry.Path;
+                    // The distinguished name is split on commas. A part that a shallower name
+                    // lacks is left empty, so a user found in the directory never gets a null
+                    // entry. Substring(3) drops a two-letter prefix with its equals sign, for
+                    // example "OU=Sales" becomes "Sales".
+                    string[] ous = (path.Split(','));
+                    unidadesOrganizativas[0] = ous.Length > 3 ? ous[3].Trim().Substring(3) : string.Empty;
+                    unidadesOrganizativas[1] = ous.Length > 5 ? ous[5].Trim().Substring(3) : string.Empty;
+                    unidadesOrganizativas[2] = ous.Length > 2 ? ous[2].Trim().Substring(3) : string.Empty;
+                    unidadesOrganizativas[3] = ous.Length > 4 ? ous[4].Trim().Substring(3) : string.Empty;
+                }
             }
 
             return unidadesOrganizativas;
